@@ -707,7 +707,7 @@ namespace jump
 		/// </summary>
 		private bool move1(int n){
 			bool	rst;
-			if (( n < 0)||(n>width*2))rst=true;
+			if (( n < 0)||(n>=width*2))rst=true;
 			else if (board[n] != 1) rst = true ;
 			else if ((n%width<(width-1)) && (board[n+1] == 0 )){
 				board[n] = 0 ; board[n+1] = 1 ; rst = false;
