@@ -571,12 +571,14 @@ namespace jump
 						break;
 				}
 			}
+			g.Dispose();
 
 		}
 
 
 		private void checkBox5_Click(object sender, System.EventArgs e)
 		{
+			if ( width != 9 ) onplay = false;
 			width = 9;
 			checkBox5.Checked = true ;
 			checkBox6.Checked = false ;
@@ -584,6 +586,7 @@ namespace jump
 
 		private void checkBox6_Click(object sender, System.EventArgs e)
 		{
+			if ( width != 10 ) onplay = false;
 			width = 10;
 			checkBox6.Checked = true ;
 			checkBox5.Checked = false ;
