@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Runtime;
-using System.Runtime.InteropServices.ComTypes;
 using System.Windows.Forms;
 
 
