@@ -555,8 +555,8 @@ namespace jump
 			Graphics g = null;
 			// Cell size is width/height minus 1. With the 857x256 box this is 94x127 for width 9
 			// and 84x127 for width 10.
-			x=(int)(pictureBox1.Width/width)-1;
-			y=(int)(pictureBox1.Height/2)-1;
+			x=pictureBox1.Width/width-1;
+			y=pictureBox1.Height/2-1;
 			g = pictureBox1.CreateGraphics();
 			g.FillRectangle(Brushes.White,0,0,x*width,y*2);
 			for(jj=0;jj<3;jj++)g.DrawLine(Pens.Black,0,y*jj,x*width,y*jj);
@@ -637,8 +637,8 @@ namespace jump
 					x=e.X;y=e.Y;
 					// These formulas must match draw_board so a click maps to the cell drawn
 					// there.
-					w=(int)(pictureBox1.Width/width)-1;
-					h=(int)(pictureBox1.Height/2)-1;
+					w=pictureBox1.Width/width-1;
+					h=pictureBox1.Height/2-1;
 					x = x / w;
 					y = y / h;
 					idx = x + y * width;
