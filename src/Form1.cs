@@ -630,7 +630,6 @@ namespace jump
 
 		private void pictureBox1_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			bool flag = true;
 			if ( onplay ){
 				if ( myself==-1) {
 					int x,y,w,h,idx;
@@ -651,7 +650,7 @@ namespace jump
 						textBox1.Text = textBox1.Text + idx + " : ";
 						textBox1.Refresh();
 						draw_board();
-						if ( is_goal() == flag ) {
+						if ( is_goal() ) {
 							textBox1.Text = textBox1.Text + "終了、あなたの勝ち。\r\n";
 							onplay = false;
 						} else {
@@ -666,7 +665,7 @@ namespace jump
 							} else {
 								// The index is mirrored back into the human's view.
 								textBox1.Text = textBox1.Text + (width*2-1-idx) + " : ";
-								if ( is_goal() == flag ) {
+								if ( is_goal() ) {
 									textBox1.Text = textBox1.Text + "終了、COMの勝ち\r\n";
 									onplay = false;
 								}
@@ -800,9 +799,7 @@ namespace jump
 		}
 
 		private bool player1_movable(int[] board,int place){
-			bool	rst;
-			rst = is_movable(place);
-			return rst;
+			return is_movable(place);
 		}
 
 		/// <summary>
